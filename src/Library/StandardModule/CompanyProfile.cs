@@ -200,24 +200,16 @@ namespace SolvoRio.Library.StandardModule
 
         private void SaveRecordToTableRow(ref DataRow dr)
         {
-            dr["Address1"] = ReplaceSql(txtAddress1.Text.Trim());
-            dr["Address2"] = ReplaceSql(txtAddress2.Text.Trim());
-            dr["Address3"] = ReplaceSql(txtAddress3.Text.Trim());
-            dr["Branch"] = ReplaceSql(txtBranch.Text.Trim());
-            dr["Tel_No"] = ReplaceSql(txtTelNo.Text.Trim());
-            dr["Fax_No"] = ReplaceSql(txtFaxNo.Text.Trim());
-            dr["Contact_Person"] = ReplaceSql(txtContactPerson.Text.Trim());
-            dr["Person_Level"] = ReplaceSql(txtLevel.Text.Trim());
+            dr["Address1"] = txtAddress1.Text.Trim();
+            dr["Address2"] = txtAddress2.Text.Trim();
+            dr["Address3"] = txtAddress3.Text.Trim();
+            dr["Branch"] = txtBranch.Text.Trim();
+            dr["Tel_No"] = txtTelNo.Text.Trim();
+            dr["Fax_No"] = txtFaxNo.Text.Trim();
+            dr["Contact_Person"] = txtContactPerson.Text.Trim();
+            dr["Person_Level"] = txtLevel.Text.Trim();
         }
 
-        /// <summary>
-        /// Doubles each single quote, so O'Neil becomes O''Neil.
-        /// </summary>
-        private string ReplaceSql(string pString)
-        {
-            return pString.Replace("'", "''");
-        }
-        
         private void LoadRecord(DataRow dr)
         {
             // Char columns come back padded with spaces to their full width, so each value is
