@@ -36,7 +36,7 @@ namespace SolvoRio.EFT
             IsMdiContainer = true;
             MainMenuStrip = menu;
             Controls.Add(menu);
-            Size = new Size(1100, 820);
+            Size = new Size(1240, 980);
             Text = "EFT";
         }
 

@@ -498,6 +498,8 @@ namespace SolvoRio.Library.FormColumn
 			// 
 			// FormStd2Column
 			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(612, 427);
 			this.Controls.Add(this.groupControl3);
 			this.Controls.Add(this.groupControl2);
