@@ -38,7 +38,7 @@ namespace DevExpress.Utils
         public string FormatString { get => format; set { format = value ?? ""; Changed?.Invoke(this, EventArgs.Empty); } }
     }
 
-    public class AppearanceOptions { public bool UseBackColor { get; set; } public bool UseForeColor { get; set; } public bool UseFont { get; set; } }
+    public class AppearanceOptions { public bool UseBackColor { get; set; } }
 
     public class AppearanceObject
     {
@@ -147,21 +147,17 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ConditionOperator { None, Equals, NotEquals, IsBlank, IsNotBlank }
+    public enum ConditionOperator { None, IsNotBlank }
     public abstract class ValidationRuleBase { public string ErrorText { get; set; } = ""; public abstract bool Validate(Control control, object value); }
     public class ConditionValidationRule : ValidationRuleBase
     {
         public ConditionOperator ConditionOperator { get; set; }
-        public object Value1 { get; set; }
         public override bool Validate(Control control, object value)
         {
             string s = value == null || value is DBNull ? "" : Convert.ToString(value);
             switch (ConditionOperator)
             {
                 case ConditionOperator.IsNotBlank: return !string.IsNullOrWhiteSpace(s);
-                case ConditionOperator.IsBlank: return string.IsNullOrWhiteSpace(s);
-                case ConditionOperator.Equals: return s == Convert.ToString(Value1);
-                case ConditionOperator.NotEquals: return s != Convert.ToString(Value1);
                 default: return true;
             }
         }

@@ -114,7 +114,7 @@ namespace DevExpress.XtraGrid
         void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !Enabled || !(grid.Columns[e.ColumnIndex].Tag is GridColumn col)) return;
-            if (!(col.ColumnEdit is RepositoryItemCheckEdit edit) || !col.OptionsColumn.AllowEdit || col.OptionsColumn.ReadOnly || !(mainView is ColumnView view)) return;
+            if (!(col.ColumnEdit is RepositoryItemCheckEdit edit) || !col.OptionsColumn.AllowEdit || !(mainView is ColumnView view)) return;
             var row = view.GetDataRow(e.RowIndex);
             var dc = row == null || string.IsNullOrEmpty(col.FieldName) ? null : row.Table.Columns[col.FieldName];
             if (dc == null) return;
@@ -131,11 +131,10 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class OptionsColumn
     {
-        bool allowEdit = true, allowFocus = true, readOnly;
+        bool allowEdit = true, allowFocus = true;
         internal event EventHandler Changed;
         public bool AllowEdit { get => allowEdit; set { allowEdit = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool AllowFocus { get => allowFocus; set { allowFocus = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public bool ReadOnly { get => readOnly; set { readOnly = value; Changed?.Invoke(this, EventArgs.Empty); } }
     }
 
     public class GridColumn : Component
@@ -232,8 +231,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool UseIndicatorForSelection { get; set; } = true; public bool MultiSelect { get; set; } }
-    public class GridOptionsView { public bool EnableAppearanceOddRow { get; set; } public bool EnableAppearanceEvenRow { get; set; } public bool ShowGroupPanel { get; set; } = true; public bool ColumnAutoWidth { get; set; } = true; }
+    public class GridOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool UseIndicatorForSelection { get; set; } = true; }
+    public class GridOptionsView { public bool EnableAppearanceOddRow { get; set; } }
 
     public class GridView : ColumnView
     {
@@ -242,14 +241,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Point in GridControl client coordinates; RowHandle is below 0 when not on a row.</summary>
         public GridHitInfo CalcHitInfo(Point pt)
         {
-            var hi = new GridHitInfo { HitPoint = pt, RowHandle = GridControl.InvalidRowHandle };
+            var hi = new GridHitInfo { RowHandle = GridControl.InvalidRowHandle };
             var g = GridControl?.Grid;
             if (g == null) return hi;
             var h = g.HitTest(pt.X - g.Left, pt.Y - g.Top);
             if (h.RowIndex >= 0 && (h.Type == DataGridViewHitTestType.Cell || h.Type == DataGridViewHitTestType.RowHeader))
             {
                 hi.RowHandle = h.RowIndex;
-                hi.InRowCell = h.Type == DataGridViewHitTestType.Cell;
                 if (h.ColumnIndex >= 0) hi.Column = g.Columns[h.ColumnIndex].Tag as DevExpress.XtraGrid.Columns.GridColumn;
             }
             return hi;
@@ -263,8 +261,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         public int RowHandle { get; internal set; }
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; internal set; }
-        public Point HitPoint { get; internal set; }
-        public bool InRow => RowHandle >= 0;
-        public bool InRowCell { get; internal set; }
     }
 }
