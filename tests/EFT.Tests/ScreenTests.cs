@@ -90,7 +90,7 @@ namespace EFT.Tests
                 ui.CheckRow(frm, "gridBranchID", 0);
                 ui.Click(frm, "btnDelete", "Yes");
                 Assert.Equal(0L, Ui.Sql("SELECT COUNT(*) FROM BranchID WHERE BranchID = 'B01'"));
-                Assert.Equal(1, Ui.Get<GridControl>(frm, "gridBranchID").Controls[0] is DataGridView g ? g.Rows.Count : -1);
+                Assert.Equal(1, ((DataGridView)Ui.Get<GridControl>(frm, "gridBranchID").Controls[0]).Rows.Count);
 
                 AddBranch(ui, frm, "B02", "Another Branch");
                 Assert.Contains("Branch ID already exits.", ui.Messages);
