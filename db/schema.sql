@@ -21,6 +21,7 @@ CREATE TABLE BranchID (
     Address1 CHAR(35),
     Address2 CHAR(35),
     Address3 CHAR(35),
+    Post_Code CHAR(10),
     ROC_No CHAR(14),
     Tel_No CHAR(14),
     Fax_No CHAR(14),

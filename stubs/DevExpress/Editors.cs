@@ -100,10 +100,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        int maxLength; CharacterCasing casing;
+        int maxLength; CharacterCasing casing; char passwordChar;
         public RepositoryItemTextEdit() { DisplayFormat.Changed += (s, e) => OnChanged(); EditFormat.Changed += (s, e) => OnChanged(); Mask.Changed += (s, e) => OnChanged(); }
         public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
         public CharacterCasing CharacterCasing { get => casing; set { casing = value; OnChanged(); } }
+        public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public MaskProperties Mask { get; } = new MaskProperties();
@@ -229,6 +230,7 @@ namespace DevExpress.XtraEditors
         {
             MaxLength = props.MaxLength > 0 ? props.MaxLength : 32767;
             CharacterCasing = props.CharacterCasing;
+            PasswordChar = props.PasswordChar;
             var a = props.Appearance;
             if (!a.ForeColor.IsEmpty) ForeColor = a.ForeColor;
             if (!a.BackColor.IsEmpty && a.BackColor.A == 255) BackColor = a.BackColor;

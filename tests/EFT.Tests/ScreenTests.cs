@@ -56,6 +56,19 @@ namespace EFT.Tests
                 ui.Leave(Text(frm, "txtAddress2"), Text(frm, "txtAddress3"));
                 Assert.Equal("Enter Mandatory .. Please enter a value", Error(frm, Text(frm, "txtAddress2")));
                 Assert.True(Text(frm, "txtAddress2").Focused);
+                ui.Click(frm, "btnExit");
+
+                Ui.Sql("DELETE FROM Profile");
+                frm = ui.Menu("Company Profile");
+                foreach (string field in new[] { "txtCompanyName", "txtAddress1", "txtAddress2", "txtTelNo", "txtBranch" })
+                    Text(frm, field).Text = "New " + field;
+                Text(frm, "txtRocNo").Text = "654321-B";
+                Text(frm, "txtPostcode").Text = "40000";
+                ui.Click(frm, "btnSave");
+                Text(frm, "txtRocNo").Text = "654321-C";
+                ui.Click(frm, "btnSave");
+                Assert.Equal("654321-C", Ui.Sql("SELECT ROC_No FROM Profile WHERE Company_NAME = 'New txtCompanyName' AND Post_Code = '40000'").ToString().Trim());
+                Assert.Equal(1L, Ui.Sql("SELECT COUNT(*) FROM Profile"));
             }
         }
 
@@ -66,6 +79,7 @@ namespace EFT.Tests
             Text(frm, "textName").Text = name;
             Text(frm, "textAddress1").Text = "1 Jalan Satu";
             Text(frm, "textROCNo").Text = "ROC-" + id;
+            Text(frm, "textPostCode").Text = "50000";
             ui.Click(frm, "btnSave");
         }
 
@@ -87,12 +101,14 @@ namespace EFT.Tests
                 ui.Click(frm, "btnSave");
                 Assert.Equal("Renamed Branch", Ui.Sql("SELECT Name FROM BranchID WHERE BranchID = 'B02'").ToString().Trim());
 
-                ui.CheckRow(frm, "gridBranchID", 0);
+                ui.CheckRow(frm, "gridBranchID", 1);
                 ui.Click(frm, "btnDelete", "Yes");
-                Assert.Equal(0L, Ui.Sql("SELECT COUNT(*) FROM BranchID WHERE BranchID = 'B01'"));
+                Assert.Equal(0L, Ui.Sql("SELECT COUNT(*) FROM BranchID WHERE BranchID = 'B02'"));
                 Assert.Equal(1, ((DataGridView)Ui.Get<GridControl>(frm, "gridBranchID").Controls[0]).Rows.Count);
+                ui.CheckRow(frm, "gridBranchID", 0);
+                Assert.Equal("50000", Text(frm, "textPostCode").Text);
 
-                AddBranch(ui, frm, "B02", "Another Branch");
+                AddBranch(ui, frm, "B01", "Another Branch");
                 Assert.Contains("Branch ID already exits.", ui.Messages);
                 Assert.Equal(1L, Ui.Sql("SELECT COUNT(*) FROM BranchID"));
                 Assert.True(Ui.Get<SimpleButton>(frm, "btnSave").Enabled);
@@ -140,9 +156,12 @@ namespace EFT.Tests
                 ui.Click(frm, "btnSave");
                 Assert.Equal(new DateTime(2027, 1, 15), Ui.Sql("SELECT Expire_Date FROM UserAccount WHERE LoginID = 'DATED' AND Position = 'Manager'"));
 
-                ui.CheckRow(frm, "gridUserListing", 0);
+                ui.CheckRow(frm, "gridUserListing", 1);
                 ui.Click(frm, "btnDelete", "Yes");
-                Assert.Equal("DATED", Ui.Sql("SELECT LoginID FROM UserAccount").ToString().Trim());
+                Assert.Equal("NEVER", Ui.Sql("SELECT LoginID FROM UserAccount").ToString().Trim());
+                ui.CheckRow(frm, "gridUserListing", 0);
+                Assert.Equal("NEVER", Text(frm, "TxtLoginID").Text);
+                Assert.Equal('*', Text(frm, "TxtPassword").PasswordChar);
 
                 ui.Click(frm, "btnNew");
                 Text(frm, "TxtLoginID").Text = "NEXT";

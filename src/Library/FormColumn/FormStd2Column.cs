@@ -103,7 +103,7 @@ namespace SolvoRio.Library.FormColumn
 		{
 			DataRow [] drC = DBDataset.Tables[mTableName].Select("SELECT ='true'");
 			if (drC.Length > 0)
-				DBDataset.Tables[mTableName].Rows[mPointer[0]]["SELECT"] = false;
+				gridView1.GetDataRow(mPointer[0])["SELECT"] = false;
 		}
 
 		private void SetButtonONoff(bool bEnable)
@@ -132,13 +132,14 @@ namespace SolvoRio.Library.FormColumn
 			gridCode.Enabled = true;
 			if (!CheckRecordExist())
 			{
-				SaveCodeRecord();
+				if (!SaveCodeRecord())
+					return;
 				InitInputVariable();
 				SetButtonONoff(true);
 				DetailsGroup.Enabled = false;
 				if (FormEntryMode == "EDIT")
 				{
-					DBDataset.Tables[mTableName].Rows[mPointer[0]]["SELECT"] = false;
+					gridView1.GetDataRow(mPointer[0])["SELECT"] = false;
 					gridView1.FocusedRowHandle = mPointer[0];
 				}
 			}
@@ -244,7 +245,7 @@ namespace SolvoRio.Library.FormColumn
 				if (FormEntryMode == "NEW")
 					MyRow = DBDataset.Tables[mTableName].NewRow();
 				else
-					MyRow = DBDataset.Tables[mTableName].Rows[mPointer[0]];
+					MyRow = gridView1.GetDataRow(mPointer[0]);
 
 				MyRow["Type"] = mKeyType;
 				MyRow["CODE"] = textCode.Text.Trim();
@@ -280,6 +281,7 @@ namespace SolvoRio.Library.FormColumn
 			catch(System.Exception ex)
 			{
 				MessageBox.Show(ex.Source + "\n" + ex.Message, "Update Code Table");
+				DBDataset.Tables[mTableName].RejectChanges();
 				return false;
 			}
 		}
@@ -355,7 +357,7 @@ namespace SolvoRio.Library.FormColumn
 			if (mPointer[0] != iRowHandle)
 			{
 				if (mPointer[0] < DBDataset.Tables[mTableName].Rows.Count)
-					DBDataset.Tables[mTableName].Rows[mPointer[0]]["SELECT"] = false;
+					gridView1.GetDataRow(mPointer[0])["SELECT"] = false;
 				mPointer[0] = iRowHandle;
 			}
 			DisplayRecord(gridView1.GetDataRow(iRowHandle));

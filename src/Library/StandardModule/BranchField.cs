@@ -11,6 +11,7 @@ namespace SolvoRio.Library.StandardModule
         public static string Address1 = "";
         public static string Address2 = "";
         public static string Address3 = "";
+        public static string PostCode = "";
         public static string TelNo = "";
         public static string FaxNo = "";
         public static string ContactPerson = "";

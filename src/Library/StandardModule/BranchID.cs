@@ -71,6 +71,7 @@ namespace SolvoRio.Library.StandardModule
 			{
 				MessageBox.Show("Fail to connect to database", "Open Connection");
 				lTrue = false;
+				return;
 			}
 				
 			String[] sTableName = {TableName.BranchID}; 
@@ -128,7 +129,7 @@ namespace SolvoRio.Library.StandardModule
 			DataRow [] drC = DBDataset.Tables[TableName.BranchID].Select("SELECT ='true'");
 			if (drC.Length > 0)
 			{		
-				DataRow dr = DBDataset.Tables[TableName.BranchID].Rows[mPointer[0]];
+				DataRow dr = gridView1.GetDataRow(mPointer[0]);
 				dr["SELECT"] = false;
 			}
 		}
@@ -160,13 +161,14 @@ namespace SolvoRio.Library.StandardModule
 			gridBranchID.Enabled = true;
 			if (!CheckRecordExist())
 			{		
-				SaveBranchRecord();
+				if (!SaveBranchRecord())
+					return;
 				InitInputVariable();
 				SetButtonONoff(true);
 				BranchDetailsGroup.Enabled = false;
 				if (FormEntryMode == "EDIT")
 				{
-					DataRow dr = DBDataset.Tables[TableName.BranchID].Rows[mPointer[0]];
+					DataRow dr = gridView1.GetDataRow(mPointer[0]);
 					dr["SELECT"] = false;
 					gridView1.FocusedRowHandle = mPointer[0];
 											}
@@ -233,6 +235,7 @@ namespace SolvoRio.Library.StandardModule
 			BranchField.Address1 = textAddress1.Text;
 			BranchField.Address2 = textAddress2.Text;
 			BranchField.Address3 = textAddress3.Text;
+			BranchField.PostCode = textPostCode.Text;
 			BranchField.TelNo = textTelNo.Text;
 			BranchField.FaxNo = textFaxNo.Text;
 			BranchField.ContactPerson = textContactName.Text;
@@ -253,6 +256,8 @@ namespace SolvoRio.Library.StandardModule
 					DBDataset.Tables[TableName.BranchID].Columns.Add("SELECT", typeof(bool));
 
 				gridBranchID.DataSource = DBDataset.Tables[TableName.BranchID];
+				// Reloaded rows take new grid handles, so the last ticked handle no longer applies.
+				mPointer[0] = 0;
 				return true;
 			}
 			catch(System.Exception ex)
@@ -311,6 +316,7 @@ namespace SolvoRio.Library.StandardModule
 				MyRow["Address1"] = BranchField.Address1.Trim().ToString();
 				MyRow["Address2"] = BranchField.Address2.Trim().ToString();
 				MyRow["Address3"] = BranchField.Address3.Trim().ToString();
+				MyRow["Post_Code"] = BranchField.PostCode.Trim().ToString();
 				MyRow["TEL_NO"] = BranchField.TelNo.Trim().ToString();
 				MyRow["FAX_NO"] = BranchField.FaxNo.Trim().ToString();
 				MyRow["Contact_Person"] = BranchField.ContactPerson.Trim().ToString();
@@ -352,6 +358,7 @@ namespace SolvoRio.Library.StandardModule
 			catch(System.Exception ex)
 			{
 				MessageBox.Show(ex.Source + "\n" + ex.Message, "Update Branch Table");
+				DBDataset.Tables[TableName.BranchID].RejectChanges();
 			}//end try/catch
 
 			return lRetValue;
@@ -367,10 +374,10 @@ namespace SolvoRio.Library.StandardModule
 				case "MSSQL":				
 					System.Data.SqlClient.SqlCommand InsCmd = new System.Data.SqlClient.SqlCommand();
 					InsCmd.CommandText ="INSERT INTO " + TableName.BranchID + 
-						" (BranchID, Name, Address1, Address2, Address3, " + 
+						" (BranchID, Name, Address1, Address2, Address3, Post_Code, " + 
 						" ROC_No, Tel_No, Fax_No, Contact_Person, Contact_Level) " + 
 						" VALUES (@BranchID, " + 
-						" @Name, @Address1, @Address2, @Address3, " +
+						" @Name, @Address1, @Address2, @Address3, @Post_Code, " +
 						" @ROC_No, @Tel_No, @Fax_No, " +
 						" @Contact_Person, @Contact_Level)";
 					SetFieldsVar(ref InsCmd);
@@ -380,7 +387,7 @@ namespace SolvoRio.Library.StandardModule
 					UpCmd.CommandText = "UPDATE " + TableName.BranchID + 
 						" SET BranchID=@BranchID, " + 
 						" Name=@Name, ROC_No=@ROC_No, Tel_No=@Tel_No, Fax_No=@Fax_No, " + 
-						" Address1 =@Address1,Address2 =@Address2, Address3 =@Address3, " + 
+						" Address1 =@Address1,Address2 =@Address2, Address3 =@Address3, Post_Code =@Post_Code, " + 
 						" Contact_Person=@Contact_Person, Contact_Level=@Contact_Level" +
 						" WHERE (BranchID = @OriginalBranchID) ";
 					SetFieldsVar(ref UpCmd);
@@ -409,6 +416,7 @@ namespace SolvoRio.Library.StandardModule
 			cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Address1", SqlDbType.Char, 35, "Address1"));
 			cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Address2", SqlDbType.Char, 35, "Address2"));
 			cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Address3", SqlDbType.Char, 35, "Address3"));
+			cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Post_Code", SqlDbType.Char, 10, "Post_Code"));
 			cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@ROC_No", SqlDbType.Char, 14, "ROC_No"));
 			cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@TEL_NO", SqlDbType.Char, 14, "TEL_NO"));
 			cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@FAX_NO", SqlDbType.Char, 14, "FAX_NO"));
@@ -529,6 +537,7 @@ namespace SolvoRio.Library.StandardModule
 			BranchField.Address1 = dr["Address1"].ToString().Trim();
 			BranchField.Address2 = dr["Address2"].ToString().Trim();
 			BranchField.Address3 = dr["Address3"].ToString().Trim();
+			BranchField.PostCode = dr["Post_Code"].ToString().Trim();
 			BranchField.TelNo = dr["Tel_No"].ToString().Trim();
 			BranchField.FaxNo = dr["Fax_No"].ToString().Trim();
 			BranchField.ContactPerson = dr["Contact_person"].ToString().Trim();
@@ -561,6 +570,7 @@ namespace SolvoRio.Library.StandardModule
 			textAddress1.Text = BranchField.Address1;
 			textAddress2.Text = BranchField.Address2;
 			textAddress3.Text = BranchField.Address3;
+			textPostCode.Text = BranchField.PostCode;
 			textROCNo.Text = BranchField.ROCNo;
 			textTelNo.Text = BranchField.TelNo;
 			textFaxNo.Text = BranchField.FaxNo;
@@ -591,7 +601,7 @@ namespace SolvoRio.Library.StandardModule
 			{
 				if (mPointer[0] != iRowHandle)
 				{
-					DataRow dr1 = DBDataset.Tables[TableName.BranchID].Rows[mPointer[0]];
+					DataRow dr1 = gridView1.GetDataRow(mPointer[0]);
 					dr1["SELECT"] = false;
 					mPointer[0] = iRowHandle;
 				}
@@ -887,7 +897,7 @@ namespace SolvoRio.Library.StandardModule
             this.textAddress2.Location = new System.Drawing.Point(125, 128);
             this.textAddress2.Name = "textAddress2";
             this.textAddress2.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
-            this.textAddress2.Properties.MaxLength = 13;
+            this.textAddress2.Properties.MaxLength = 35;
             this.textAddress2.Size = new System.Drawing.Size(230, 20);
             this.textAddress2.TabIndex = 5;
             this.textAddress2.Leave += new System.EventHandler(this.textAddress2_Leave);

@@ -32,8 +32,9 @@ namespace SolvoRio.Library.StandardModule
         }
 
         /// <summary>
-        /// The caller reads ltrue to decide whether to show the form. When the profile table check
-        /// fails, the method returns before InitializeComponent, so the controls are never created.
+        /// The caller reads ltrue to decide whether to show the form. When the connection or the
+        /// profile table check fails, the method returns before InitializeComponent, so the
+        /// controls are never created.
         /// </summary>
         public CompanyProfile(ref Boolean ltrue)
         {
@@ -46,6 +47,7 @@ namespace SolvoRio.Library.StandardModule
             {
                 MessageBox.Show("Fail to connect to database", "Open Connection");
                 ltrue = false;
+                return;
             }
             
             String[] pStrTable = { TableName.Profile };
@@ -200,6 +202,10 @@ namespace SolvoRio.Library.StandardModule
 
         private void SaveRecordToTableRow(ref DataRow dr)
         {
+            dr["ROC_No"] = txtRocNo.Text.Trim();
+            dr["Company_NAME"] = txtCompanyName.Text.Trim();
+            dr["Post_Code"] = txtPostcode.Text.Trim();
+            dr["Person_Contact"] = txtPICContactNo.Text.Trim();
             dr["Address1"] = txtAddress1.Text.Trim();
             dr["Address2"] = txtAddress2.Text.Trim();
             dr["Address3"] = txtAddress3.Text.Trim();
@@ -214,6 +220,10 @@ namespace SolvoRio.Library.StandardModule
         {
             // Char columns come back padded with spaces to their full width, so each value is
             // trimmed before it is shown.
+            txtRocNo.Text = dr["ROC_No"].ToString().Trim();
+            txtCompanyName.Text = dr["Company_NAME"].ToString().Trim();
+            txtPostcode.Text = dr["Post_Code"].ToString().Trim();
+            txtPICContactNo.Text = dr["Person_Contact"].ToString().Trim();
             txtAddress1.Text = dr["Address1"].ToString().Trim();
             txtAddress2.Text = dr["Address2"].ToString().Trim();
             txtAddress3.Text = dr["Address3"].ToString().Trim();
@@ -237,8 +247,14 @@ namespace SolvoRio.Library.StandardModule
                 // The finally block always restores the cursor, including on the early returns.
                 this.Cursor = Cursors.WaitCursor;
 
-                // Saving is refused unless all four flags are true. Only setDefValid assigns them
-                // here: true when a profile row was loaded, false on a new profile.
+                // Saving is refused unless all four flags are true. setDefValid sets them true when
+                // a profile row was loaded; a new profile takes them from the fields typed in.
+                if (FormEntryMode == "New")
+                {
+                    mBlnCompName = txtCompanyName.Text.Trim() != "";
+                    mBlnRocNo = mBlnCompID = txtRocNo.Text.Trim() != "";
+                    mBlnBranch = txtBranch.Text.Trim() != "";
+                }
                 if (mBlnCompName == false || mBlnRocNo == false || mBlnCompID == false || mBlnBranch == false)
                 {
                     MessageBox.Show("Record not completed!", "Save Button", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -385,6 +401,8 @@ namespace SolvoRio.Library.StandardModule
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Source + "\n" + ex.Message, "Update Table Records");
+                // A failed save leaves no added or edited row pending for the next save.
+                DBDataset.Tables[TableName.Profile].RejectChanges();
             }
 
             return blnResult;
@@ -445,9 +463,9 @@ namespace SolvoRio.Library.StandardModule
             cmd.Parameters.Add(new SqlParameter("@CONTACT_Person", SqlDbType.Char, 35, "CONTACT_Person"));
             cmd.Parameters.Add(new SqlParameter("@Person_Level", SqlDbType.Char, 35, "Person_Level"));
             cmd.Parameters.Add(new SqlParameter("@Person_Contact", SqlDbType.Char, 35, "Person_Contact"));
-            // This is bound to the same ROC_No source column, so the UPDATE and DELETE lines
-            // locate the row by the ROC number the row carries.
-            cmd.Parameters.Add(new SqlParameter("@OriginalROC_No", SqlDbType.Char, 10, "ROC_No"));
+            // This is bound to the ROC_No value the row was loaded with, so the UPDATE and DELETE
+            // lines still find the row after its ROC number is edited.
+            cmd.Parameters.Add(new SqlParameter("@OriginalROC_No", SqlDbType.Char, 10, "ROC_No")).SourceVersion = DataRowVersion.Original;
         }
     }
 }

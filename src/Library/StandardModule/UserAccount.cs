@@ -74,6 +74,7 @@ namespace SolvoRio.Library.StandardModule
             {
                 MessageBox.Show("Fail to connect to database","Open Connection");
                 lTrue = false;
+                return;
             }
 
             myTable = new string[] { TableName.UserAccount };
@@ -130,13 +131,16 @@ namespace SolvoRio.Library.StandardModule
             lRet = CheckRecordExist();
             if (lRet == false)
             {
-                SaveUserAccountRecord();
+                if (SaveUserAccountRecord() == false)
+                {
+                    return;
+                }
                 InitInputFields();
                 SetButtonONoff(true);
                 this.UserAccountGroup.Enabled = false;
                 if (FormEntryMode == "EDIT")
                 {
-                    dr = DBDataset.Tables[TableName.UserAccount].Rows[mPointer[0]];
+                    dr = this.gridView1.GetDataRow(mPointer[0]);
                     dr["SELECT"] = false;
                     this.gridView1.FocusedRowHandle = mPointer[0];
                 }
@@ -243,6 +247,8 @@ namespace SolvoRio.Library.StandardModule
                 lRet = DBDataset.Tables[TableName.UserAccount].Columns.Contains("SELECT");
                 if (lRet == false) DBDataset.Tables[TableName.UserAccount].Columns.Add("SELECT", System.Type.GetType("System.Boolean"));
                 this.gridUserListing.DataSource = DBDataset.Tables[TableName.UserAccount];
+                // Reloaded rows take new grid handles, so the last ticked handle no longer applies.
+                mPointer[0] = 0;
 
                 return true;
             }
@@ -376,6 +382,7 @@ namespace SolvoRio.Library.StandardModule
             UserAccountField.LoginID = TxtLoginID.Text;
             UserAccountField.Name = TxtName.Text;
             UserAccountField.Position = TxtPosition.Text;
+            UserAccountField.AccountType = "";
             if (TxtAccountType.Text != "")
             {
                 UserAccountField.AccountType = TxtAccountType.Text.Substring(0,1);
@@ -398,7 +405,7 @@ namespace SolvoRio.Library.StandardModule
                 }
                 else
                 {
-                    DataRow[] drow = DBDataset.Tables[TableName.UserAccount].Select("LoginID='" + UserAccountField.LoginID.Trim() + "'");
+                    DataRow[] drow = DBDataset.Tables[TableName.UserAccount].Select("LoginID='" + UserAccountField.LoginID.Trim().Replace("'", "''") + "'");
                     if (drow.Length > 0)
                     {
                         dr = drow[0];
@@ -422,7 +429,6 @@ namespace SolvoRio.Library.StandardModule
                 {
                     lRet = false;
                 }
-                lRet = true;
                 return lRet;
             
             }
@@ -456,6 +462,7 @@ namespace SolvoRio.Library.StandardModule
             catch (System.Exception ex)
             {
                 MessageBox.Show(ex.Source + "\n" + ex.Message, "Update Table Records");
+                DBDataset.Tables[TableName.UserAccount].RejectChanges();
             }
             return lRet;
         }
@@ -587,7 +594,7 @@ namespace SolvoRio.Library.StandardModule
             mExpireType = this.gridView1.GetRowCellValue(mTrxValue, "Expire_Type").ToString();
             if (mExpireType == "O")
             {
-                mRetVal = mTrxDate.Substring(0, 10);
+                mRetVal = Convert.ToDateTime(mTrxDate).ToShortDateString();
             }
             else 
             { 
@@ -666,7 +673,7 @@ namespace SolvoRio.Library.StandardModule
             {
                 if (mPointer[0] != iSelect)
                 {
-                    DataRow dr = DBDataset.Tables[TableName.UserAccount].Rows[mPointer[0]];
+                    DataRow dr = this.gridView1.GetDataRow(mPointer[0]);
                     dr["SELECT"] = false;
                     mPointer[0] = iSelect;
                 }
@@ -858,6 +865,7 @@ namespace SolvoRio.Library.StandardModule
             this.TxtPassword.Name = "TxtPassword";
             this.TxtPassword.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
             this.TxtPassword.Properties.CharacterCasing = CharacterCasing.Upper;
+            this.TxtPassword.Properties.PasswordChar = '*';
             this.TxtPassword.Size = new System.Drawing.Size(95, 20);
             this.TxtPassword.TabIndex = 10;
             this.TxtPassword.Leave += new System.EventHandler(this.TxtPassword_Leave);
