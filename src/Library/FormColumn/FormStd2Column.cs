@@ -211,6 +211,8 @@ namespace SolvoRio.Library.FormColumn
 					DBDataset.Tables[mTableName].Columns.Add("SELECT", typeof(bool));
 
 				gridCode.DataSource = DBDataset.Tables[mTableName];
+				// Reloaded rows take new grid handles, so the last ticked handle no longer applies.
+				mPointer[0] = 0;
 				return true;
 			}
 			catch(System.Exception ex)
@@ -356,8 +358,7 @@ namespace SolvoRio.Library.FormColumn
 
 			if (mPointer[0] != iRowHandle)
 			{
-				if (mPointer[0] < DBDataset.Tables[mTableName].Rows.Count)
-					gridView1.GetDataRow(mPointer[0])["SELECT"] = false;
+				gridView1.GetDataRow(mPointer[0])["SELECT"] = false;
 				mPointer[0] = iRowHandle;
 			}
 			DisplayRecord(gridView1.GetDataRow(iRowHandle));
