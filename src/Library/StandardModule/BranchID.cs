@@ -548,7 +548,7 @@ namespace SolvoRio.Library.StandardModule
 		/** 
 		 * Set Textbox forecolor
 		 */   
-		private void SetBackGroundColor()
+		private void SetForeColor()
 		{
 			System.Drawing.Color sColour = Color.SlateBlue;
 			textBranchID.Properties.Appearance.ForeColor = sColour ;		
@@ -589,7 +589,7 @@ namespace SolvoRio.Library.StandardModule
 
 			GetBranchData(dr);
 			DisplayRecord();
-			SetBackGroundColor();
+			SetForeColor();
 		}
 
 
@@ -612,7 +612,7 @@ namespace SolvoRio.Library.StandardModule
 			DataRow drC = gridView1.GetDataRow(iRowHandle);
 			GetBranchData(drC);
 			DisplayRecord();
-			SetBackGroundColor();
+			SetForeColor();
 		}
 
 		#region Windows Form Designer generated code

@@ -350,7 +350,7 @@ namespace SolvoRio.Library.StandardModule
             this.txtCompanyName.Size = new System.Drawing.Size(254, 20);
             this.txtCompanyName.TabIndex = 1;
             this.txtCompanyName.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Asterisk;
-            this.txtCompanyName.Leave += new System.EventHandler(this.txtCompNo_Leave);
+            this.txtCompanyName.Leave += new System.EventHandler(this.txtCompanyName_Leave);
             // 
             // labelControl1
             // 

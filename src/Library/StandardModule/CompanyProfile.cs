@@ -112,9 +112,9 @@ namespace SolvoRio.Library.StandardModule
             {
                 // Loads every row of the profile table into DBDataset under the table's name.
                 // Later code indexes DBDataset.Tables by that same name.
-                string strField = " SELECT * FROM " + strTable;
+                string strSql = " SELECT * FROM " + strTable;
 
-                if (DBConnect.GetTableRecords(strTable, strField, ref DBDataset) == false)
+                if (DBConnect.GetTableRecords(strTable, strSql, ref DBDataset) == false)
                 {
                     MessageBox.Show("Open Profile Table", "Error Load Table ");
                     blnResult = false;
@@ -306,7 +306,7 @@ namespace SolvoRio.Library.StandardModule
         /// Each Leave handler below marks its field as mandatory. When the field is empty, focus is
         /// sent back to it, keeping the user there until a value is typed.
         /// </summary>
-        private void txtCompNo_Leave(object sender, EventArgs e)
+        private void txtCompanyName_Leave(object sender, EventArgs e)
         {
             CheckNotEmpty(txtCompanyName);
 

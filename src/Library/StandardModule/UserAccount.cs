@@ -197,7 +197,7 @@ namespace SolvoRio.Library.StandardModule
                     GetUserAccountData(dr[0]);
                     SaveToInputFields();
                     this.gridView1.FocusedRowHandle = iSelect;
-                    DeleteRecord(BranchField.BranchID.Trim().ToString());
+                    DeleteRecord(UserAccountField.LoginID.Trim());
                     InitInputFields();
                 }
                 else
@@ -519,7 +519,7 @@ namespace SolvoRio.Library.StandardModule
 
         }
 
-        private void DeleteRecord(string BCode)
+        private void DeleteRecord(string LoginID)
         {
             DataRow[] SelectedRow;
 
@@ -551,13 +551,13 @@ namespace SolvoRio.Library.StandardModule
 
         private void gridView1_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
-            string mTrxDate="";
+            string mColumnName="";
             if (e.RowHandle < 0)
             {
                 return;
             }
-            mTrxDate = e.Column.Name.ToUpper();
-            switch (mTrxDate)
+            mColumnName = e.Column.Name.ToUpper();
+            switch (mColumnName)
             {
                 case "GRIDACCOUNTTYPE":
                     e.DisplayText = GetArrayValue.ScanUserLevel(e.Value.ToString().ToUpper());
@@ -586,12 +586,12 @@ namespace SolvoRio.Library.StandardModule
 
             return mRetVal;
         }
-        private string GetExpireDate(int mTrxValue, string mTrxDate)
+        private string GetExpireDate(int mRowHandle, string mTrxDate)
         {
             string mRetVal = "";
             string mExpireType;
 
-            mExpireType = this.gridView1.GetRowCellValue(mTrxValue, "Expire_Type").ToString();
+            mExpireType = this.gridView1.GetRowCellValue(mRowHandle, "Expire_Type").ToString();
             if (mExpireType == "O")
             {
                 mRetVal = Convert.ToDateTime(mTrxDate).ToShortDateString();
@@ -605,16 +605,16 @@ namespace SolvoRio.Library.StandardModule
         }
 
         #region "Input Fields Related"
-        private void SetBackGroundColor()
+        private void SetForeColor()
         {
-            Color lBackColor = Color.SlateBlue;
-            this.TxtLoginID.Properties.Appearance.ForeColor = lBackColor;
-            this.TxtName.Properties.Appearance.ForeColor = lBackColor;
-            this.TxtPosition.Properties.Appearance.ForeColor = lBackColor;
-            this.TxtExpireType.Properties.Appearance.ForeColor = lBackColor;
-            this.TxtAccountType.Properties.Appearance.ForeColor = lBackColor;
-            this.TxtPassword.Properties.Appearance.ForeColor = lBackColor;
-            this.TxtExpireDate.Properties.Appearance.ForeColor = lBackColor;
+            Color lForeColor = Color.SlateBlue;
+            this.TxtLoginID.Properties.Appearance.ForeColor = lForeColor;
+            this.TxtName.Properties.Appearance.ForeColor = lForeColor;
+            this.TxtPosition.Properties.Appearance.ForeColor = lForeColor;
+            this.TxtExpireType.Properties.Appearance.ForeColor = lForeColor;
+            this.TxtAccountType.Properties.Appearance.ForeColor = lForeColor;
+            this.TxtPassword.Properties.Appearance.ForeColor = lForeColor;
+            this.TxtExpireDate.Properties.Appearance.ForeColor = lForeColor;
 
         }
 
@@ -658,7 +658,7 @@ namespace SolvoRio.Library.StandardModule
                 DataRow dr = View.GetDataRow(info.RowHandle);
                 GetUserAccountData(dr);
                 SaveToInputFields();
-                SetBackGroundColor();
+                SetForeColor();
             }
             else
             {
@@ -686,7 +686,7 @@ namespace SolvoRio.Library.StandardModule
             DataRow dr1 = this.gridView1.GetDataRow(iSelect);
             GetUserAccountData(dr1);
             SaveToInputFields();
-            SetBackGroundColor();
+            SetForeColor();
         }
 
         /// <summary> 

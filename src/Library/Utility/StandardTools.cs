@@ -7,7 +7,7 @@ namespace SolvoRio.Library.Utility
 {
     public class StandardTools
     {
-        private static bool CheckNotkEmpty(TextEdit mInput, DXValidationProvider dxValidationProvider1)
+        private static bool CheckNotEmpty(TextEdit mInput, DXValidationProvider dxValidationProvider1)
         {
             Boolean status = false;
 
