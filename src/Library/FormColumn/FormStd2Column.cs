@@ -354,7 +354,7 @@ namespace SolvoRio.Library.FormColumn
 
 		private void repositoryItemCheckEdit1_Click(object sender, System.EventArgs e)
 		{
-			int iRowHandle = Convert.ToInt32(gridView1.FocusedRowHandle);
+			int iRowHandle = gridView1.FocusedRowHandle;
 
 			if (mPointer[0] != iRowHandle)
 			{

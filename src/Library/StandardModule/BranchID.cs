@@ -212,7 +212,7 @@ namespace SolvoRio.Library.StandardModule
 					DisplayRecord();
 					gridView1.FocusedRowHandle = idxRow;
 																	
-					DeleteRecord(BranchField.BranchID.Trim().ToString());								
+					DeleteRecord(BranchField.BranchID.Trim());								
 					InitInputVariable();			
 				}
 				else
@@ -299,28 +299,28 @@ namespace SolvoRio.Library.StandardModule
 				if (FormEntryMode == "NEW")
 				{
 					MyRow = DBDataset.Tables[TableName.BranchID].NewRow();
-					MyRow["BranchID"] = BranchField.BranchID.Trim().ToString();
+					MyRow["BranchID"] = BranchField.BranchID.Trim();
 				}
 				else 
 				{
-					DataRow [] drC = DBDataset.Tables[TableName.BranchID].Select("BranchID='" + BranchField.BranchID.Trim().ToString().Replace("'", "''") + "'");
+					DataRow [] drC = DBDataset.Tables[TableName.BranchID].Select("BranchID='" + BranchField.BranchID.Trim().Replace("'", "''") + "'");
 					if (drC.Length > 0)
 					{
 						MyRow= drC[0];
 					}
 				}
 			
-				MyRow["BranchID"] = BranchField.BranchID.Trim().ToString();
-				MyRow["ROC_No"] = BranchField.ROCNo.Trim().ToString();
-				MyRow["Name"] = BranchField.Name.Trim().ToString();
-				MyRow["Address1"] = BranchField.Address1.Trim().ToString();
-				MyRow["Address2"] = BranchField.Address2.Trim().ToString();
-				MyRow["Address3"] = BranchField.Address3.Trim().ToString();
-				MyRow["Post_Code"] = BranchField.PostCode.Trim().ToString();
-				MyRow["TEL_NO"] = BranchField.TelNo.Trim().ToString();
-				MyRow["FAX_NO"] = BranchField.FaxNo.Trim().ToString();
-				MyRow["Contact_Person"] = BranchField.ContactPerson.Trim().ToString();
-				MyRow["Contact_Level"] = BranchField.ContactLevel.Trim().ToString();
+				MyRow["BranchID"] = BranchField.BranchID.Trim();
+				MyRow["ROC_No"] = BranchField.ROCNo.Trim();
+				MyRow["Name"] = BranchField.Name.Trim();
+				MyRow["Address1"] = BranchField.Address1.Trim();
+				MyRow["Address2"] = BranchField.Address2.Trim();
+				MyRow["Address3"] = BranchField.Address3.Trim();
+				MyRow["Post_Code"] = BranchField.PostCode.Trim();
+				MyRow["TEL_NO"] = BranchField.TelNo.Trim();
+				MyRow["FAX_NO"] = BranchField.FaxNo.Trim();
+				MyRow["Contact_Person"] = BranchField.ContactPerson.Trim();
+				MyRow["Contact_Level"] = BranchField.ContactLevel.Trim();
 
 				if (FormEntryMode == "NEW")
 					DBDataset.Tables[TableName.BranchID].Rows.Add(MyRow);
@@ -427,10 +427,6 @@ namespace SolvoRio.Library.StandardModule
 
 		private void DeleteRecord(string BCode)
 		{
-			string sSQLCmd;
-			sSQLCmd = "Select count(*) from " + TableName.BranchID +
-				" where Code='" + BCode + "'";
-
 			if (DBConnect.OpenDBConnection("TableDB"))
 			{
 				if (DialogResult.No == MessageBox.Show("Are you sure you want to delete this record?","Confirmation",
@@ -595,7 +591,7 @@ namespace SolvoRio.Library.StandardModule
 
 		private void repositoryItemCheckEdit1_Click(object sender, System.EventArgs e)
 		{
-			int iRowHandle = Convert.ToInt32(gridView1.FocusedRowHandle);
+			int iRowHandle = gridView1.FocusedRowHandle;
 			
 			if (mPointer.Length > 0)
 			{

@@ -24,7 +24,7 @@ namespace SolvoRio.Library.StandardModule
 
             // OpenWinForm matches on Formlabel, so a second Currency call activates the open
             // window instead of making another.
-            Form frm = null; frm = new SolvoRio.Library.FormColumn.FormStd2Column(); SolvoRio.Library.Utility.FormTools.OpenWinForm(frmM, SolvoRio.Library.FormColumn.FormPara.Formlabel, ref frm);
+            Form frm = new SolvoRio.Library.FormColumn.FormStd2Column(); SolvoRio.Library.Utility.FormTools.OpenWinForm(frmM, SolvoRio.Library.FormColumn.FormPara.Formlabel, ref frm);
         }
         public static void BusinessType(object frmM)
         {
@@ -37,7 +37,7 @@ namespace SolvoRio.Library.StandardModule
 
             SolvoRio.Library.FormColumn.FormStd2Column TableDB = new SolvoRio.Library.FormColumn.FormStd2Column("TableDB", ref ltrue); if (ltrue == false) { ltrue = true; return; }
 
-            Form frm = null; frm = new SolvoRio.Library.FormColumn.FormStd2Column(); SolvoRio.Library.Utility.FormTools.OpenWinForm(frmM, SolvoRio.Library.FormColumn.FormPara.Formlabel, ref frm);
+            Form frm = new SolvoRio.Library.FormColumn.FormStd2Column(); SolvoRio.Library.Utility.FormTools.OpenWinForm(frmM, SolvoRio.Library.FormColumn.FormPara.Formlabel, ref frm);
         }
 
         /// <summary>

@@ -401,7 +401,7 @@ namespace SolvoRio.Library.StandardModule
                 if (FormEntryMode == "NEW")
                 {
                     dr = DBDataset.Tables[TableName.UserAccount].NewRow();
-                    dr["LoginID"] = UserAccountField.LoginID.Trim(); ;
+                    dr["LoginID"] = UserAccountField.LoginID.Trim();
                 }
                 else
                 {
@@ -411,11 +411,11 @@ namespace SolvoRio.Library.StandardModule
                         dr = drow[0];
                     }
                 }
-                dr["LoginID"] = UserAccountField.LoginID.Trim().ToString();
-                dr["Name"] = UserAccountField.Name.Trim().ToString();
-                dr["Position"] = UserAccountField.Position.Trim().ToString();
-                dr["Account_Type"] = UserAccountField.AccountType.Trim().ToString();
-                dr["Password"] = UserAccountField.Password.Trim().ToString();
+                dr["LoginID"] = UserAccountField.LoginID.Trim();
+                dr["Name"] = UserAccountField.Name.Trim();
+                dr["Position"] = UserAccountField.Position.Trim();
+                dr["Account_Type"] = UserAccountField.AccountType.Trim();
+                dr["Password"] = UserAccountField.Password.Trim();
                 dr["Expire_Date"] = UserAccountField.ExpireDate;
                 dr["Expire_Type"] = UserAccountField.ExpireType;
 
@@ -425,10 +425,6 @@ namespace SolvoRio.Library.StandardModule
                 }
                
                 lRet = UpdateDBTypeTable();
-                if (lRet == false)
-                {
-                    lRet = false;
-                }
                 return lRet;
             
             }
@@ -668,7 +664,7 @@ namespace SolvoRio.Library.StandardModule
 
         private void repositoryItemCheckEdit1_Click(object sender, EventArgs e)
         {
-            int iSelect = System.Convert.ToInt32(this.gridView1.FocusedRowHandle);
+            int iSelect = this.gridView1.FocusedRowHandle;
             if (mPointer.Length > 0)
             {
                 if (mPointer[0] != iSelect)

@@ -43,21 +43,20 @@ namespace SolvoRio.Library.Utility
         //Description:to catch and activate the existing form
         public static void OpenWinForm(object MainForm, string FormLabel, ref Form childForm)
         {
-
+            // The cast throws if MainForm is not a Form; there is no catch here.
             Form mainform = (Form)MainForm;
             foreach (Form VForm in mainform.MdiChildren)
             {
                 // Matched by caption, so two setup screens sharing one form class stay distinct as
                 // long as their labels differ.
-                if (VForm.Text.ToString() == FormLabel.ToString())
+                if (VForm.Text == FormLabel)
                 {
                     VForm.Activate();
                     childForm = null;
                     return;
                 }
             }
-            // The cast throws if MainForm is not a Form; there is no catch here.
-            childForm.MdiParent = (Form)MainForm;
+            childForm.MdiParent = mainform;
             childForm.Show();
         }
     }
